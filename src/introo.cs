@@ -61,9 +61,8 @@ if(controlador==0){
 		GUI.Label(new Rect(-0.001f,-2,Screen.width*1.02f,Screen.height*1.02f),ss);
 	
 	}
-	// Below 1.6 the image is shifted down by a share of the height instead of scaled further. An
-	// exact 1.4 ratio matches neither this band nor the next, so no background is drawn.
-	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>1.4f){
+	// Below 1.6 the image is shifted down by a share of the height instead of scaled further.
+	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>=1.4f){
 		GUI.Label(new Rect(-0.001f*Screen.width,0.1f*Screen.height,Screen.width*1.02f,Screen.height*1.02f),ss);
 	
 	}
@@ -92,6 +91,7 @@ if(GUI.Button(new Rect(0.7f*Screen.width,0.8f*Screen.height, 0.175f*Screen.width
 		Application.LoadLevel("twitt");
 	}
 if(GUI.Button(new Rect(0.825f*Screen.width,0.8f*Screen.height, 0.175f*Screen.width,0.175f*Screen.height),face)){
+		Application.OpenURL("http://www.facebook.com/llamarush");
 	}
 	
 	
@@ -126,7 +126,7 @@ if(GUI.Button(new Rect(0.825f*Screen.width,0.8f*Screen.height, 0.175f*Screen.wid
 		GUI.Label(new Rect(-0.001f,-2,Screen.width*1.02f,Screen.height*1.02f),menu_2);
 	
 	}
-	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>1.4f){
+	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>=1.4f){
 		GUI.Label(new Rect(-0.001f*Screen.width,0.05f*Screen.height,Screen.width*1.02f,Screen.height*1.02f),menu_2);
 	
 	}
@@ -167,7 +167,7 @@ if(controlador==2)
 		GUI.Label(new Rect(-0.001f,-2,Screen.width*1.02f,Screen.height*1.02f),lvselec);
 	
 	}
-	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>1.4f){
+	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>=1.4f){
 		GUI.Label(new Rect(-0.001f*Screen.width,0.05f*Screen.height,Screen.width*1.02f,Screen.height*1.02f),lvselec);
 	
 	}
@@ -220,7 +220,7 @@ if(controlador==3){
 		GUI.Label(new Rect(-0.001f,-2,Screen.width*1.02f,Screen.height*1.02f),Scoore);
 	
 	}
-	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>1.4f){
+	if((float)Screen.width/(float)Screen.height<1.6f&&(float)Screen.width/(float)Screen.height>=1.4f){
 		GUI.Label(new Rect(-0.001f*Screen.width,0.05f*Screen.height,Screen.width*1.02f,Screen.height*1.02f),Scoore);
 	
 	}

@@ -114,6 +114,7 @@ if(A1==2){
 		GUI.Label(new Rect((float)Screen.width/(float)Screen.height*40,0,Screen.width,Screen.height),youdie);
 		 if(GUI.Button(new Rect(Screen.width/3,Screen.height/3,Screen.width/3,Screen.height/2),"")){
 				mostrargameover =false;
+				salvaponto();
 			
 			if(liber==0)
 				{
@@ -127,4 +128,17 @@ if(A1==2){
 	
 }
 		}   
+	// The run's score is saved once, as the last score and in its place in the top ten: "pont1"
+	// is the highest, and each lower score moves down a place.
+	void salvaponto(){
+		int ponto = score.PASSAPONTO;
+		PlayerPrefs.SetInt("lastpoint", ponto);
+		for(int i = 1; i <= 10; i++){
+			int antigo = PlayerPrefs.GetInt("pont"+i);
+			if(ponto > antigo){
+				PlayerPrefs.SetInt("pont"+i, ponto);
+				ponto = antigo;
+			}
+		}
+	}
 }

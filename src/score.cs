@@ -89,7 +89,7 @@ public class score : MonoBehaviour {
 			ponto=(int)ponto;
 			gobonus=false;
 		}
-		if((ponto!=pontoanterior)&&!gobonus){//fix do bonus: soh envia bonus quando esta certo. se nao esta certo, volta efeito para normal
+		else if((ponto!=pontoanterior)&&!gobonus){//fix do bonus: soh envia bonus quando esta certo. se nao esta certo, volta efeito para normal
 			ponto=bonus+ponto+(modu*fator);
 		}
 		bonus=0;//bonus soh eh dado UMA vez, depois zera e entra na conta
@@ -144,7 +144,8 @@ public class score : MonoBehaviour {
 			}
 		}
 		if(Time.timeScale==0){//se estiver pausado...
-			if(Input.GetKeyDown(KeyCode.Escape) || GUI.Button(new Rect(Screen.width*0.29f,Screen.height*0.5f,Screen.width*0.25f,Screen.height*0.25f), ""))
+			// Escape and the top tap toggle pause in Update; the paused screen resumes once it is off.
+			if(!pause || GUI.Button(new Rect(Screen.width*0.29f,Screen.height*0.5f,Screen.width*0.25f,Screen.height*0.25f), ""))
 			{
 				print("saiu2");
 				pause = false;
