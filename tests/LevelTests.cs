@@ -88,4 +88,39 @@ public class LevelTests : Play {
 		Assert.Equal(0, lhamatrig.A1);
 		Assert.Contains("load scene: _4_vulcao", Printed());
 	}
+
+	[Fact]
+	public void LlamaFramesAdvanceEveryThreeTenthsAndTouchJumps() {
+		Host.Start("_1_planalto");
+		movtex llama = Get<movtex>();
+		Do("frames 13");
+		Assert.Equal(0, llama.curFrame);
+		Do("frames 2");
+		Assert.Equal(1, llama.curFrame);
+		movtex.vaivolta = 1;
+		llama.curFrame = 3;
+		Do("click 400 300");
+		Assert.Equal(0, llama.pulo);
+		llama.curFrame = 4;
+		Do("click 400 300");
+		Assert.Equal(2, llama.pulo);
+		Assert.Equal(0.75f, llama.renderer.material.mainTextureOffset.y);
+		llama.curFrame = 4;
+		Do("frames 1");
+		Assert.Equal(0, llama.pulo);
+		Assert.Equal(0.25f, llama.renderer.material.mainTextureOffset.y);
+	}
+
+	[Fact]
+	public void BackgroundAdvancesWhileScaledTimeIsOdd() {
+		Host.Start("_1_planalto");
+		movertex strip = Get<movertex>();
+		strip.tiime = 0.99f;
+		Do("frames 2");
+		Assert.Equal(2, strip.curFrame);
+		Assert.Equal(0.5f, strip.renderer.material.mainTextureOffset.x);
+		strip.tiime = 1.99f;
+		Do("frames 1");
+		Assert.Equal(2, strip.curFrame);
+	}
 }

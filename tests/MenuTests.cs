@@ -43,4 +43,91 @@ public class MenuTests : Play {
 		Do("tap getlhamoney");
 		Assert.Contains("offer wall opened", Printed());
 	}
+
+	[Fact]
+	public void StartShowsSavedCoinsAndHidesBoughtLocks() {
+		PlayerPrefs.SetInt("lhamoney", 500);
+		PlayerPrefs.SetInt("lhamaunlock2", 1);
+		PlayerPrefs.SetInt("lhamaunlock4", 1);
+		Host.Start("MenuEZ");
+		Assert.Equal("500", Get<SpriteText>("money").Text);
+		for (int i = 1; i <= 4; i++) Assert.Equal(i % 2 == 0 ? 1000 : 0, Get<UIBtnChangePanel>("c" + i).transform.position.y);
+	}
+
+	[Fact]
+	public void SoundChoiceIsSavedAndRestored() {
+		Host.Start("MenuEZ");
+		Do("tap semsom");
+		Assert.False(Get<AudioSource>("camer").enabled);
+		Assert.Equal(0, PlayerPrefs.GetInt("soom"));
+		Host.Start("MenuEZ");
+		Assert.False(Get<AudioSource>("camer").enabled);
+		Assert.False(Get<AudioSource>("me").enabled);
+		Do("tap montanha");
+		Assert.False(Get<AudioSource>("camer").enabled);
+		Host.Start("MenuEZ");
+		Do("tap semsom");
+		Assert.True(Get<AudioSource>("camer").enabled);
+		Assert.Equal(1, PlayerPrefs.GetInt("soom"));
+	}
+
+	[Fact]
+	public void ControlsLoadLevelsOpenPagesAndQuit() {
+		string[,] levels = { { "montanha", "_1_planalto" }, { "gelo", "_3_gelo" }, { "vulcao", "_4_vulcao" }, { "maatrix", "_5_matrix" } };
+		for (int i = 0; i < 4; i++) {
+			Host.Start("MenuEZ");
+			Do("tap " + levels[i, 0]);
+			Assert.Equal(levels[i, 1], PlayerLoop.sceneName);
+		}
+		Host.Start("MenuEZ");
+		Do("tap faceb", "tap twittr");
+		string printed = Printed();
+		Assert.Contains("open url: http://www.facebook.com/", printed);
+		Assert.Contains("open url: http://www.twitter.com/", printed);
+		Do("tap sair");
+		Assert.True(Application.hasQuit);
+	}
+
+	[Fact]
+	public void ChosenLlamaMovesTheMarkerAndDressesTheLevel() {
+		Host.Start("MenuEZ");
+		Do("tap lhama3");
+		Assert.Equal(3, movtex.numLhama);
+		Assert.Equal(0.1899f, Get<Transform>("lhamaselec").localPosition.x);
+		Do("tap montanha");
+		Assert.Equal("lhama3", Get<movtex>().renderer.material.mainTexture.name);
+	}
+
+	[Fact]
+	public void BackKeyBringsInThePanelBehind() {
+		Host.Start("MenuEZ");
+		string[,] back = { { "2", "1" }, { "4", "1" }, { "9", "1" }, { "1", "9" }, { "3", "2" }, { "3_2", "2" }, { "5", "2" }, { "5_4", "2" } };
+		for (int i = 0; i < back.GetLength(0); i++) {
+			Get<UIPanelManager>().BringIn(back[i, 0]);
+			Do("frames 1", "key Escape");
+			Assert.Equal(back[i, 1], OnScreen());
+		}
+	}
+
+	[Fact]
+	public void BannerFollowsThePanelOnScreen() {
+		Host.Start("MenuEZ");
+		string[,] places = { { "1", "0 430" }, { "2", "240 430" }, { "8_1", "0 0" }, { "5_1", "hidden" }, { "3_3", "240 430" } };
+		AdWhirlBanner banner = AdWhirlBanner.GetInstance();
+		for (int i = 0; i < places.GetLength(0); i++) {
+			Get<UIPanelManager>().BringIn(places[i, 0]);
+			Do("frames 2");
+			Assert.Equal(places[i, 1], banner.visible ? banner.x + " " + banner.y : "hidden");
+		}
+	}
+
+	[Fact]
+	public void ButtonWidthsFollowTheAspectRatio() {
+		Host.Start("MenuEZ");
+		string[,] widths = { { "800 480", "1.1 1.52" }, { "480 320", "1 1.37" }, { "1280 720", "1.2 1.62" }, { "960 480", "1.3 1.82" }, { "640 480", "1 1" } };
+		for (int i = 0; i < widths.GetLength(0); i++) {
+			Do("screen " + widths[i, 0]);
+			Assert.Equal(widths[i, 1], Get<UIButton>("b1").transform.localScale.x + " " + Get<UIBtnChangePanel>("b6").transform.localScale.x);
+		}
+	}
 }

@@ -19,7 +19,7 @@ public abstract class Play : IDisposable {
 		movtex.vaivolta = 0;
 		movtex.numLhama = 1;
 		newintro.dindin = 0;
-		typeof(TapjoyManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		ForgetTapjoy();
 		Time.timeScale = 1;
 		Screen.width = 800;
 		Screen.height = 480;
@@ -28,6 +28,11 @@ public abstract class Play : IDisposable {
 		Application.hasQuit = false;
 		PlayerPrefs.Open(null);
 		Console.SetOut(output);
+	}
+
+	// The next GetInstance makes a new manager, which asks the plug-in for a new handler.
+	protected static void ForgetTapjoy() {
+		typeof(TapjoyManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 	}
 
 	public void Dispose() {
