@@ -48,8 +48,8 @@ public static class Host {
 			PlayerLoop.SendMessage("OnTriggerEnter", other.AddComponent<Collider>());
 			break;
 		case "frames":
-			for (int i = 1; i < int.Parse(words[1]); i++) Frame();
-			break;
+			for (int i = 0; i < int.Parse(words[1]); i++) Frame();
+			return;
 		case "screen":
 			Screen.width = int.Parse(words[1]);
 			Screen.height = int.Parse(words[2]);
