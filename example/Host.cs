@@ -109,9 +109,10 @@ public static class Host {
 		Console.WriteLine(banner.visible ? "banner at (" + banner.x + ", " + banner.y + ")" : "banner hidden");
 	}
 
-	static T Find<T>() where T : Component {
+	// The scene's first component of type T, on the object of that name when one is given.
+	public static T Find<T>(string name = null) where T : Component {
 		foreach (GameObject o in PlayerLoop.objects)
-			if (o.GetComponent<T>()) return o.GetComponent<T>();
+			if (o.GetComponent<T>() && (name == null || o.name == name)) return o.GetComponent<T>();
 		return null;
 	}
 

@@ -5,9 +5,9 @@ using Xunit;
 public class IntroTests : Play {
 	static introo Intro(int controlador) {
 		Host.Start("intro");
-		Assert.Equal(10, Get<introo>().controlador);
-		Get<introo>().controlador = controlador;
-		return Get<introo>();
+		Assert.Equal(10, Host.Find<introo>().controlador);
+		Host.Find<introo>().controlador = controlador;
+		return Host.Find<introo>();
 	}
 
 	[Fact]
@@ -31,7 +31,7 @@ public class IntroTests : Play {
 		Do("tap faceb");
 		Assert.Contains(opened.Substring(opened.IndexOf("open url:")), Printed());
 		Host.Start("intro");
-		Get<introo>().controlador = 0;
+		Host.Find<introo>().controlador = 0;
 		Do("click 20 15", "click 200 370");
 		Assert.True(Application.hasQuit);
 		Do("click 650 450");
@@ -84,7 +84,7 @@ public class IntroTests : Play {
 		foreach (string size in new[] { "1920 1080", "800 500", "720 480", "700 500", "640 480" }) {
 			Do("screen " + size);
 			for (int controlador = 0; controlador < 4; controlador++) {
-				Get<introo>().controlador = controlador;
+				Host.Find<introo>().controlador = controlador;
 				Do("frames 1");
 				Assert.Single(GUI.drawn, backgrounds[controlador]);
 			}

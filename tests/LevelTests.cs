@@ -9,7 +9,7 @@ public class LevelTests : Play {
 			score.posi = position;
 			Do("frames 1");
 		}
-		return Get<score>();
+		return Host.Find<score>();
 	}
 
 	[Fact]
@@ -19,7 +19,7 @@ public class LevelTests : Play {
 		Assert.Equal(15, Walk(2).ponto);
 		Assert.Equal(225, Walk(3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14).ponto);
 		Do("frames 51");
-		Assert.Equal(224, Get<score>().ponto);
+		Assert.Equal(224, Host.Find<score>().ponto);
 		Assert.Equal(234, Walk(13, 14).ponto);
 		Walk(13);
 		score.gobonus = true;
@@ -65,13 +65,13 @@ public class LevelTests : Play {
 		int[] top = { 100, 55, 50, 20, 0 };
 		for (int i = 1; i <= 5; i++) Assert.Equal(top[i - 1], PlayerPrefs.GetInt("pont" + i));
 		Host.Start("MenuEZ");
-		for (int i = 1; i <= 10; i++) Assert.Equal(PlayerPrefs.GetInt("pont" + i).ToString(), Get<SpriteText>("sc" + i).Text);
+		for (int i = 1; i <= 10; i++) Assert.Equal(PlayerPrefs.GetInt("pont" + i).ToString(), Host.Find<SpriteText>("sc" + i).Text);
 	}
 
 	[Fact]
 	public void KillZoneAndUnlockScreenBeforeTheReload() {
 		Host.Start("_4_vulcao");
-		lhamatrig trig = Get<lhamatrig>();
+		lhamatrig trig = Host.Find<lhamatrig>();
 		trig.enabled = false;
 		Do("touch pedra");
 		Assert.Equal(0, lhamatrig.A1);
@@ -92,7 +92,7 @@ public class LevelTests : Play {
 	[Fact]
 	public void LlamaFramesAdvanceEveryThreeTenthsAndTouchJumps() {
 		Host.Start("_1_planalto");
-		movtex llama = Get<movtex>();
+		movtex llama = Host.Find<movtex>();
 		Do("frames 13");
 		Assert.Equal(0, llama.curFrame);
 		Do("frames 2");
@@ -114,7 +114,7 @@ public class LevelTests : Play {
 	[Fact]
 	public void BackgroundAdvancesWhileScaledTimeIsOdd() {
 		Host.Start("_1_planalto");
-		movertex strip = Get<movertex>();
+		movertex strip = Host.Find<movertex>();
 		strip.tiime = 0.99f;
 		Do("frames 2");
 		Assert.Equal(2, strip.curFrame);

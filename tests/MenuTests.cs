@@ -3,7 +3,7 @@ using Xunit;
 
 public class MenuTests : Play {
 	static string OnScreen() {
-		return Get<UIPanelManager>().panels.Find(p => (int)p.transform.position.y == 0).name;
+		return Host.Find<UIPanelManager>().panels.Find(p => (int)p.transform.position.y == 0).name;
 	}
 
 	[Fact]
@@ -13,12 +13,12 @@ public class MenuTests : Play {
 		Assert.Equal(1, PlayerPrefs.GetInt("llhama"));
 		Do("tap encaminha");
 		Assert.Equal("3_1", OnScreen());
-		Assert.Equal("5_1", Get<UIBtnChangePanel>("lhamaminha").panel);
+		Assert.Equal("5_1", Host.Find<UIBtnChangePanel>("lhamaminha").panel);
 		string[] panels = { "3_2", "3_3", "3" };
 		for (int tela = 2; tela <= 4; tela++) {
 			PlayerPrefs.SetInt("tela", tela);
 			Do("frames 1");
-			Assert.Equal(panels[tela - 2], Get<UIBtnChangePanel>("encaminha").panel);
+			Assert.Equal(panels[tela - 2], Host.Find<UIBtnChangePanel>("encaminha").panel);
 		}
 	}
 
@@ -28,8 +28,8 @@ public class MenuTests : Play {
 		Host.Start("MenuEZ");
 		Do("tap cadeado1");
 		Assert.Equal(15000, PlayerPrefs.GetInt("lhamoney"));
-		Assert.Equal("15000", Get<SpriteText>("money").Text);
-		Assert.Equal(1000, Get<UIBtnChangePanel>("c1").transform.position.y);
+		Assert.Equal("15000", Host.Find<SpriteText>("money").Text);
+		Assert.Equal(1000, Host.Find<UIBtnChangePanel>("c1").transform.position.y);
 		Assert.Equal(1, PlayerPrefs.GetInt("lhamaunlock1"));
 		Assert.Contains("sound: me plays", Printed());
 		PlayerPrefs.SetInt("lhamoney", 29999);
@@ -50,24 +50,24 @@ public class MenuTests : Play {
 		PlayerPrefs.SetInt("lhamaunlock2", 1);
 		PlayerPrefs.SetInt("lhamaunlock4", 1);
 		Host.Start("MenuEZ");
-		Assert.Equal("500", Get<SpriteText>("money").Text);
-		for (int i = 1; i <= 4; i++) Assert.Equal(i % 2 == 0 ? 1000 : 0, Get<UIBtnChangePanel>("c" + i).transform.position.y);
+		Assert.Equal("500", Host.Find<SpriteText>("money").Text);
+		for (int i = 1; i <= 4; i++) Assert.Equal(i % 2 == 0 ? 1000 : 0, Host.Find<UIBtnChangePanel>("c" + i).transform.position.y);
 	}
 
 	[Fact]
 	public void SoundChoiceIsSavedAndRestored() {
 		Host.Start("MenuEZ");
 		Do("tap semsom");
-		Assert.False(Get<AudioSource>("camer").enabled);
+		Assert.False(Host.Find<AudioSource>("camer").enabled);
 		Assert.Equal(0, PlayerPrefs.GetInt("soom"));
 		Host.Start("MenuEZ");
-		Assert.False(Get<AudioSource>("camer").enabled);
-		Assert.False(Get<AudioSource>("me").enabled);
+		Assert.False(Host.Find<AudioSource>("camer").enabled);
+		Assert.False(Host.Find<AudioSource>("me").enabled);
 		Do("tap montanha");
-		Assert.False(Get<AudioSource>("camer").enabled);
+		Assert.False(Host.Find<AudioSource>("camer").enabled);
 		Host.Start("MenuEZ");
 		Do("tap semsom");
-		Assert.True(Get<AudioSource>("camer").enabled);
+		Assert.True(Host.Find<AudioSource>("camer").enabled);
 		Assert.Equal(1, PlayerPrefs.GetInt("soom"));
 	}
 
@@ -93,9 +93,9 @@ public class MenuTests : Play {
 		Host.Start("MenuEZ");
 		Do("tap lhama3");
 		Assert.Equal(3, movtex.numLhama);
-		Assert.Equal(0.1899f, Get<Transform>("lhamaselec").localPosition.x);
+		Assert.Equal(0.1899f, Host.Find<Transform>("lhamaselec").localPosition.x);
 		Do("tap montanha");
-		Assert.Equal("lhama3", Get<movtex>().renderer.material.mainTexture.name);
+		Assert.Equal("lhama3", Host.Find<movtex>().renderer.material.mainTexture.name);
 	}
 
 	[Fact]
@@ -103,7 +103,7 @@ public class MenuTests : Play {
 		Host.Start("MenuEZ");
 		string[,] back = { { "2", "1" }, { "4", "1" }, { "9", "1" }, { "1", "9" }, { "3", "2" }, { "3_2", "2" }, { "5", "2" }, { "5_4", "2" } };
 		for (int i = 0; i < back.GetLength(0); i++) {
-			Get<UIPanelManager>().BringIn(back[i, 0]);
+			Host.Find<UIPanelManager>().BringIn(back[i, 0]);
 			Do("frames 1", "key Escape");
 			Assert.Equal(back[i, 1], OnScreen());
 		}
@@ -115,7 +115,7 @@ public class MenuTests : Play {
 		string[,] places = { { "1", "0 430" }, { "2", "240 430" }, { "8_1", "0 0" }, { "5_1", "hidden" }, { "3_3", "240 430" } };
 		AdWhirlBanner banner = AdWhirlBanner.GetInstance();
 		for (int i = 0; i < places.GetLength(0); i++) {
-			Get<UIPanelManager>().BringIn(places[i, 0]);
+			Host.Find<UIPanelManager>().BringIn(places[i, 0]);
 			Do("frames 2");
 			Assert.Equal(places[i, 1], banner.visible ? banner.x + " " + banner.y : "hidden");
 		}
@@ -127,7 +127,7 @@ public class MenuTests : Play {
 		string[,] widths = { { "800 480", "1.1 1.52" }, { "480 320", "1 1.37" }, { "1280 720", "1.2 1.62" }, { "960 480", "1.3 1.82" }, { "640 480", "1 1" } };
 		for (int i = 0; i < widths.GetLength(0); i++) {
 			Do("screen " + widths[i, 0]);
-			Assert.Equal(widths[i, 1], Get<UIButton>("b1").transform.localScale.x + " " + Get<UIBtnChangePanel>("b6").transform.localScale.x);
+			Assert.Equal(widths[i, 1], Host.Find<UIButton>("b1").transform.localScale.x + " " + Host.Find<UIBtnChangePanel>("b6").transform.localScale.x);
 		}
 	}
 }

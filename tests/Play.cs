@@ -43,12 +43,6 @@ public abstract class Play : IDisposable {
 		foreach (string command in commands) Host.Command(command);
 	}
 
-	protected static T Get<T>(string name = null) where T : Component {
-		foreach (GameObject o in PlayerLoop.objects)
-			if (o.GetComponent<T>() && (name == null || o.name == name)) return o.GetComponent<T>();
-		return null;
-	}
-
 	// What was printed since the last call.
 	protected string Printed() {
 		string text = output.ToString();

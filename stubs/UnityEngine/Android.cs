@@ -3,7 +3,6 @@
 // and its methods are called by reflection.
 using System;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine {
 	public static class AndroidJNI {
@@ -31,13 +30,8 @@ namespace UnityEngine {
 
 		protected object Invoke(object target, string methodName, object[] args) {
 			foreach (MethodInfo m in type.GetMethods())
-				if (m.Name == methodName && m.GetParameters().Length == args.Length && m.IsStatic == (target == null)) {
-					try {
-						return m.Invoke(target, args);
-					} catch (TargetInvocationException e) {
-						ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-					}
-				}
+				if (m.Name == methodName && m.GetParameters().Length == args.Length && m.IsStatic == (target == null))
+					return PlayerLoop.Invoke(m, target, args);
 			throw new MissingMethodException(type.FullName, methodName);
 		}
 

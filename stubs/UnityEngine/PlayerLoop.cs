@@ -61,12 +61,18 @@ namespace UnityEngine {
 		static bool Send(MonoBehaviour script, string method, params object[] args) {
 			MethodInfo m = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m == null || m.GetParameters().Length != args.Length) return false;
+			Invoke(m, script, args);
+			return true;
+		}
+
+		// Calls by reflection; what the method throws comes out as itself, not wrapped.
+		internal static object Invoke(MethodInfo method, object target, object[] args) {
 			try {
-				m.Invoke(script, args);
+				return method.Invoke(target, args);
 			} catch (TargetInvocationException e) {
 				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				return null;
 			}
-			return true;
 		}
 	}
 }
