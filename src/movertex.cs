@@ -15,9 +15,8 @@ public class movertex : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Time.fixedDeltaTime, not Time.deltaTime, is added every frame, so speed follows frame
-		// rate. controlatempo divides the step, so 2 halves it.
-		tiime += Time.fixedDeltaTime/controlatempo;
+		// controlatempo divides the step, so 2 halves it.
+		tiime += Time.deltaTime/controlatempo;
 		// The frame advances on every frame while the scaled time has an odd integer part, so
 		// advancing comes in bursts.
 		if((int)(tiime*demora)%2==1){

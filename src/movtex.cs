@@ -56,8 +56,8 @@ public class movtex : MonoBehaviour {
 		
 		
 		
-		tiime += Time.fixedDeltaTime/controlatempo;
-		// Frames advance every 0.3 s of scaled fixed-step time, and the counter is reset rather
+		tiime += Time.deltaTime/controlatempo;
+		// Frames advance every 0.3 s of scaled time, and the counter is reset rather
 		// than carried over.
 		if(tiime >0.3F){
 			curFrame ++;

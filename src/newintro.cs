@@ -484,14 +484,15 @@ public class newintro : MonoBehaviour {
 	}
 	#region chamadas button
 	/// <summary>
-	/// This toggles sound on the camera and stores the choice in "soom" as 1 or 0, the values Start
-	/// reads back.
+	/// This toggles sound on the camera and the purchase sound and stores the choice in "soom" as 1
+	/// or 0, the values Start reads back.
 	/// </summary>
 	private void semsom ()
 	{
 		if (!som)
 		{
 			camer.audio.enabled = true;
+			me.audio.enabled = true;
 			PlayerPrefs.SetInt("soom",1);
 			som = true;
 			somm.active = true;
@@ -499,6 +500,7 @@ public class newintro : MonoBehaviour {
 		else if (som)
 		{
 			camer.audio.enabled = false;
+			me.audio.enabled = false;
 			PlayerPrefs.SetInt("soom",0);
 			somm.active = false;
 			som = false;

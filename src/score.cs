@@ -43,7 +43,7 @@ public class score : MonoBehaviour {
 	void Update () {
 		//tratamento temporizador
 		if(((anterior==0&&posi==0)||(anterior==14&&posi==14))&&ponto > 0){///se não estiver alternando posições
-			TIME += Time.fixedDeltaTime * 1; //1s em 1s
+			TIME += Time.deltaTime * 1; //1s em 1s
 			if(TIME >= 1){//se fixedTIME está maior que 1 segundo...diminua os pontos
 				ponto--;		//...diminua os pontos
 				TIME=0;		//...reinicie o fixedTIME.
@@ -126,9 +126,9 @@ public class score : MonoBehaviour {
 			//parte do layout, ficarah a critério do programador
 			GUI.Label(new Rect(0,0,Screen.width,Screen.height),lhamascore);
 			text1 = ""+ponto;
-			if(Screen.width / Screen.height > 1.6)
+			if((float)Screen.width / (float)Screen.height > 1.6)
 				GUI.Label(new Rect(Screen.width*0.33f,Screen.height*0.065f,Screen.width*0.5f,Screen.height*0.5f),text1);
-			if(Screen.width / Screen.height < 1.6)
+			if((float)Screen.width / (float)Screen.height < 1.6)
 				GUI.Label(new Rect(Screen.width*0.33f,Screen.height*0.05f,Screen.width*0.5f,Screen.height*0.5f),text1);
 
 

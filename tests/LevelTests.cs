@@ -18,7 +18,11 @@ public class LevelTests : Play {
 		Assert.Equal(5, Walk(1).ponto);
 		Assert.Equal(15, Walk(2).ponto);
 		Assert.Equal(225, Walk(3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14).ponto);
-		Do("frames 51");
+		// A point a second of scaled time, at any frame rate, and none while paused.
+		Time.unscaledDeltaTime = 0.25f;
+		Do("frames 4");
+		Assert.Equal(224, Host.Find<score>().ponto);
+		Do("key Escape", "frames 60", "key Escape");
 		Assert.Equal(224, Host.Find<score>().ponto);
 		Assert.Equal(234, Walk(13, 14).ponto);
 		Walk(13);

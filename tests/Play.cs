@@ -21,6 +21,7 @@ public abstract class Play : IDisposable {
 		newintro.dindin = 0;
 		ForgetTapjoy();
 		Time.timeScale = 1;
+		Time.unscaledDeltaTime = 0.02f;
 		Screen.width = 800;
 		Screen.height = 480;
 		Application.platform = RuntimePlatform.Android;

@@ -17,8 +17,10 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
+		// The real time of one host frame; deltaTime scales it, so it is 0 while paused.
+		public static float unscaledDeltaTime = 0.02f;
+		public static float deltaTime { get { return unscaledDeltaTime * timeScale; } }
 	}
 
 	public static class Input {
