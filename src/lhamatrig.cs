@@ -31,7 +31,7 @@ public class lhamatrig : MonoBehaviour {
 	}
 	void OnTriggerEnter ( Collider other ){
 		// Colliders tagged nop do not end the run.
-		if(other && other.collider.tag != ("nop"))
+		if(other && other.collider.tag != "nop")
 			{
 				A1= 2;
 			
@@ -54,7 +54,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n ICE LEVEL");
 		}
@@ -62,7 +62,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n VULCAN LEVEL");
 		}
@@ -70,7 +70,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n BYTE LEVEL");
 		}
@@ -78,7 +78,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n ICE LEVEL \n\n NEW OUTFIT");
 		}
@@ -86,7 +86,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n VULCAN LEVEL \n\n NEW OUTFIT");
 		}
@@ -94,7 +94,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n BYTE LEVEL \n\n NEW OUTFIT");
 		}
@@ -102,7 +102,7 @@ if(A1==2){
 			if(GUI.Button(new Rect(0,0,Screen.width,Screen.height),youliber)){
 					liber=0;
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 			GUI.Label(new Rect(Screen.width/3,Screen.height/3,Screen.width,Screen.height),"UNLOCKED \n\n NEW OUTFIT");
 		}
@@ -119,7 +119,7 @@ if(A1==2){
 			if(liber==0)
 				{
 						A1=0;
-			Application.LoadLevel(""+fase);
+			Application.LoadLevel(fase);
 			}
 				}
 		}

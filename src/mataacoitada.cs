@@ -19,7 +19,7 @@ public class mataacoitada : MonoBehaviour {
 	
 		
 		// Only colliders tagged matalhama trigger a death here.
-		if((other.collider.tag) == ("matalhama"))
+		if(other.collider.tag == "matalhama")
 			{
 				lhamatrig.A1= 2;
 			}
