@@ -136,20 +136,20 @@ public class newintro : MonoBehaviour {
 		
 		// apge size
 		
-		float a = (float)Screen.width/(float)Screen.height;
+		float aspect = (float)Screen.width/(float)Screen.height;
 		
 		#region resize assets
 		#region Android
 		// The width to height ratio picks one set of button widths. Only the x scale changes; y
 		// and z keep their scene values. Ratios that fall through every branch keep the scene's
 		// scale.
-		if (a - 1.33f <= 0.0099f)
+		if (aspect - 1.33f <= 0.0099f)
 		{
 			
 		}
-		else if (a == 1.5f)
+		else if (aspect == 1.5f)
 		{
-			// On a 3:2 screen, such as 480 x 320, a is exactly 1.5 and only the buy buttons and
+			// On a 3:2 screen, such as 480 x 320, aspect is exactly 1.5 and only the buy buttons and
 			// b10 are widened.
 			b6.transform.localScale = new Vector3(1.37f, b6.transform.localScale.y, b6.transform.localScale.z);
 			
@@ -163,7 +163,7 @@ public class newintro : MonoBehaviour {
 			
 			b10.transform.localScale = new Vector3(1.1f, b10.transform.localScale.y, b10.transform.localScale.z);
 		}
-		else if (a == 1.6f || a - 1.66f <= 0.0099f)
+		else if (aspect == 1.6f || aspect - 1.66f <= 0.0099f)
 		{
 			// Buy buttons grow more than the menu buttons because they are widened from the same
 			// scene layout to fill the wider screen.
@@ -204,7 +204,7 @@ public class newintro : MonoBehaviour {
 			
 			b10.transform.localScale = new Vector3(1.1f, b10.transform.localScale.y, b10.transform.localScale.z);
 		}
-		else if (a - 1.7f <= 0.0099f)
+		else if (aspect - 1.7f <= 0.0099f)
 		{
 			//index
 			b1.transform.localScale = new Vector3(1.2f, b1.transform.localScale.y, b1.transform.localScale.z);
@@ -243,7 +243,7 @@ public class newintro : MonoBehaviour {
 			
 			b10.transform.localScale = new Vector3(1.2f, b10.transform.localScale.y, b10.transform.localScale.z);
 		}
-		else if (a - 1.77f <= 0.0099f)
+		else if (aspect - 1.77f <= 0.0099f)
 		{
 			//index
 			b1.transform.localScale = new Vector3(1.2f, b1.transform.localScale.y, b1.transform.localScale.z);
@@ -281,7 +281,7 @@ public class newintro : MonoBehaviour {
 			
 			b10.transform.localScale = new Vector3(1.2f, b10.transform.localScale.y, b10.transform.localScale.z);
 		}
-		else if (a >= 1.8f)
+		else if (aspect >= 1.8f)
 		{
 			b1.transform.localScale = new Vector3(1.3f, b1.transform.localScale.y, b1.transform.localScale.z);
 			
@@ -319,7 +319,7 @@ public class newintro : MonoBehaviour {
 			
 			b10.transform.localScale = new Vector3(1.3f, b10.transform.localScale.y, b10.transform.localScale.z);
 		}
-		else if (a == 2)
+		else if (aspect == 2)
 		{
 			b1.transform.localScale = new Vector3(1.3f, b1.transform.localScale.y, b1.transform.localScale.z);
 			
