@@ -43,10 +43,10 @@ public class score : MonoBehaviour {
 	void Update () {
 		//tratamento temporizador
 		if(((anterior==0&&posi==0)||(anterior==14&&posi==14))&&ponto > 0){///se não estiver alternando posições
-			TIME += Time.deltaTime * 1; //1s em 1s
-			if(TIME >= 1){//se fixedTIME está maior que 1 segundo...diminua os pontos
+			TIME += Time.deltaTime; //1s em 1s
+			if(TIME >= 1){//se TIME está maior que 1 segundo...diminua os pontos
 				ponto--;		//...diminua os pontos
-				TIME=0;		//...reinicie o fixedTIME.
+				TIME=0;		//...reinicie o TIME.
 			}
 		}
 
