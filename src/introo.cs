@@ -231,17 +231,17 @@ if(controlador==3){
 	// The top three scores are yellow and the rest black. Rows are spaced 9% of the height apart.
 	// A missing key reads as 0 from PlayerPrefs.GetInt.
 	GUI.color=Color.yellow;
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.09f,(Screen.width),(Screen.height)),"1 - "+PlayerPrefs.GetInt("pont1"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.18f,(Screen.width),(Screen.height)),"2 - "+PlayerPrefs.GetInt("pont2"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.27f,(Screen.width),(Screen.height)),"3 - "+PlayerPrefs.GetInt("pont3"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.09f,Screen.width,Screen.height),"1 - "+PlayerPrefs.GetInt("pont1"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.18f,Screen.width,Screen.height),"2 - "+PlayerPrefs.GetInt("pont2"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.27f,Screen.width,Screen.height),"3 - "+PlayerPrefs.GetInt("pont3"));
 	GUI.color=Color.black;
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.36f,(Screen.width),(Screen.height)),"4 - "+PlayerPrefs.GetInt("pont4"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.45f,(Screen.width),(Screen.height)),"5 - "+PlayerPrefs.GetInt("pont5"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.54f,(Screen.width),(Screen.height)),"6 - "+PlayerPrefs.GetInt("pont6"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.63f,(Screen.width),(Screen.height)),"7 - "+PlayerPrefs.GetInt("pont7"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.72f,(Screen.width),(Screen.height)),"8 - "+PlayerPrefs.GetInt("pont8"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.81f,(Screen.width),(Screen.height)),"9 - "+PlayerPrefs.GetInt("pont9"));
-	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.90f,(Screen.width),(Screen.height)),"10- "+PlayerPrefs.GetInt("pont10"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.36f,Screen.width,Screen.height),"4 - "+PlayerPrefs.GetInt("pont4"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.45f,Screen.width,Screen.height),"5 - "+PlayerPrefs.GetInt("pont5"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.54f,Screen.width,Screen.height),"6 - "+PlayerPrefs.GetInt("pont6"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.63f,Screen.width,Screen.height),"7 - "+PlayerPrefs.GetInt("pont7"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.72f,Screen.width,Screen.height),"8 - "+PlayerPrefs.GetInt("pont8"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.81f,Screen.width,Screen.height),"9 - "+PlayerPrefs.GetInt("pont9"));
+	GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.90f,Screen.width,Screen.height),"10- "+PlayerPrefs.GetInt("pont10"));
 	// The skin is forced to the large one for the last score, whatever the screen width.
 	GUI.skin=semfundo;
 	GUI.color=Color.red;
